@@ -33,21 +33,21 @@ namespace CalviVik
                 //指定执行什么命令,获取仅包含目录名称的简短列表。
                 reqFTP.Method = "NLST";
 
-                FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse();
-                StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
-                string line = reader.ReadLine();
-                while (line != null)
+                using (FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
                 {
-                    strDirectorys.Append(line);
-                    strDirectorys.Append("\n");
-                    line = reader.ReadLine(); //文件序号、文件名称
+                    string line = reader.ReadLine();
+                    while (line != null)
+                    {
+                        strDirectorys.Append(line);
+                        strDirectorys.Append("\n");
+                        line = reader.ReadLine(); //文件序号、文件名称
+                    }
+                    // Drops the trailing newline; if the listing is empty, LastIndexOf returns -1 and
+                    // Remove throws, so an empty directory surfaces as an exception.
+                    strDirectorys.Remove(strDirectorys.ToString().LastIndexOf("\n"), 1);
+                    return strDirectorys.ToString();
                 }
-                // Drops the trailing newline; if the listing is empty, LastIndexOf returns -1 and
-                // Remove throws, so an empty directory surfaces as an exception.
-                strDirectorys.Remove(strDirectorys.ToString().LastIndexOf("\n"), 1);
-                reader.Close();
-                response.Close();
-                return strDirectorys.ToString();
             }
             catch (Exception ex)
             {
