@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Linq.Expressions;
 
 namespace CalviVik
@@ -23,7 +22,7 @@ namespace CalviVik
         {
             // Invokes condition on exp's own parameters so both bodies share one parameter and the
             // result stays a single-argument lambda.
-            var invoke = Expression.Invoke(condition, exp.Parameters.Cast<Expression>());
+            var invoke = Expression.Invoke(condition, exp.Parameters);
             // Expression.Or is the non-short-circuit operator; the right side is evaluated even
             // when the left is already true.
             return Expression.Lambda<Func<T, bool>>(Expression.Or(exp.Body, invoke), exp.Parameters);
@@ -34,7 +33,7 @@ namespace CalviVik
         /// </summary>
         public static Expression<Func<T, bool>> And<T>(this Expression<Func<T, bool>> exp, Expression<Func<T, bool>> condition)
         {
-            var invoke = Expression.Invoke(condition, exp.Parameters.Cast<Expression>());
+            var invoke = Expression.Invoke(condition, exp.Parameters);
             // Expression.And likewise evaluates both sides; start an And chain from True<T>() and
             // an Or chain from False<T>().
             return Expression.Lambda<Func<T, bool>>(Expression.And(exp.Body, invoke), exp.Parameters);
