@@ -122,27 +122,23 @@ namespace CalviVik
                     return false;
                 }
               
-                Configuration configCommon = ConfigurationManager.OpenExeConfiguration(UpdateExeFile);
+                Configuration updaterConfig = ConfigurationManager.OpenExeConfiguration(UpdateExeFile);
                 // The current version is read from the updater's own config file, not from this
                 // program's.
-                string Version = configCommon.AppSettings.Settings["sysVersion"].Value;
-                if (string.IsNullOrWhiteSpace(Version))
+                string currentVersion = updaterConfig.AppSettings.Settings["sysVersion"].Value;
+                if (string.IsNullOrWhiteSpace(currentVersion))
                 {
                     CommonVar.CurrentVersion = "";
                     return false;
                 }
 
-                String Curversion = Version;
-                CommonVar.CurrentVersion = Version;
-                string curversionNumber = Curversion;
-                string newversion = "";
-                string upgraderesult;
-                upgraderesult = FTPFILE.GetFilesDirList();
+                CommonVar.CurrentVersion = currentVersion;
+                string upgraderesult = FTPFILE.GetFilesDirList();
                 // The newest version is taken as the last four characters of the FTP listing, so
                 // it must end with a four-character version; a shorter listing makes Substring
                 // throw, which the catch below shows and treats as no update.
-                newversion = upgraderesult.Substring(upgraderesult.Length - 4, 4);
-                if (curversionNumber != newversion)
+                string newversion = upgraderesult.Substring(upgraderesult.Length - 4, 4);
+                if (currentVersion != newversion)
                 {
                     Process.Start(UpdateExeFile);
                     return true;
