@@ -24,29 +24,29 @@ namespace CalviVik
             SystemService.GetTime("1535789209000");
 
 
-            var obj2 = JObject.Parse(@"{""pageCount"":1,""totalCounts"":0,""status"":200,""msg"":""查询订单有效期成功"",""data"":[{""id"":4,""renewalIdentifier"":""identifier01"",""renawalPeriod"":""/Date(1535789209000)/"",""renawalNote"":null}]}");
+            JObject.Parse(@"{""pageCount"":1,""totalCounts"":0,""status"":200,""msg"":""查询订单有效期成功"",""data"":[{""id"":4,""renewalIdentifier"":""identifier01"",""renawalPeriod"":""/Date(1535789209000)/"",""renawalNote"":null}]}");
 
             // Single-instance guard: a process whose window title matches stops startup at once;
             // otherwise more than one process name containing "CalviVik" counts as a second copy,
             // since the current process is one of them.
             Process[] processes = Process.GetProcesses();
-            int temp = 0;
+            int runningCount = 0;
             foreach (Process pc in processes)
             {
                 if (pc.ProcessName.Contains("CalviVik"))
                 {
                     Console.WriteLine("CalviVik");
-                    temp = temp + 1;
+                    runningCount = runningCount + 1;
                 }
                 if (pc.MainWindowTitle.Contains("异构数据库同步流转平台"))
                 {
                     Console.WriteLine("易融合-异构数据库同步流转平台");
-                    temp = temp + 1;
+                    runningCount = runningCount + 1;
                     MessageBox.Show("易融合-异构数据库同步流转平台已经运行");
                     return;
                 }
             }
-            if (temp > 1)
+            if (runningCount > 1)
             {
                 MessageBox.Show("易融合-异构数据库同步流转平台已经运行");
                 return;
