@@ -24,9 +24,8 @@ namespace CalviVik
             try
             {
                 StringBuilder strDirectorys = new StringBuilder();
-                FtpWebRequest reqFTP;
                 //根据uri创建FtpWebRequest对象
-                reqFTP = (FtpWebRequest)FtpWebRequest.Create(new Uri(fileUrl));
+                FtpWebRequest reqFTP = (FtpWebRequest)FtpWebRequest.Create(new Uri(fileUrl));
 
                 //ftp用户名和密码
                 reqFTP.Credentials = new NetworkCredential("ftp_user", "<FTP_PASSWORD>");
